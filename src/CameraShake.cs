@@ -10,8 +10,8 @@ public class CameraShake : MonoBehaviour
     [SerializeField]
     private float _shakeDecay;
 
-    private Vector3 _orignalPosition;
-    private Quaternion _orignalRotation;
+    private Vector3 _originalPosition;
+    private Quaternion _originalRotation;
 
     private float _initializeShake = 0;
 
@@ -44,12 +44,12 @@ public class CameraShake : MonoBehaviour
 
     private void shake()
     {
-        transform.position = _orignalPosition + Random.insideUnitSphere * _shakeIntensity;
+        transform.position = _originalPosition + Random.insideUnitSphere * _shakeIntensity;
         // Rotation jitter is a fifth of the position strength.
-        transform.rotation = new Quaternion(_orignalRotation.x + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f,
-                                            _orignalRotation.y + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f,
-                                            _orignalRotation.z + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f,
-                                            _orignalRotation.w + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f);
+        transform.rotation = new Quaternion(_originalRotation.x + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f,
+                                            _originalRotation.y + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f,
+                                            _originalRotation.z + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f,
+                                            _originalRotation.w + Random.Range(-_shakeIntensity, _shakeIntensity) * .2f);
         // Fades by a fixed step each frame, so a start of 1 with decay 0.05 gives 20 frames of
         // shake.
         _initializeShake -= _shakeDecay;
@@ -57,8 +57,8 @@ public class CameraShake : MonoBehaviour
 
     public void shakeCamera(float _shakeInitialization = 1)
     {
-        _orignalPosition = transform.position;
-        _orignalRotation = transform.rotation;
+        _originalPosition = transform.position;
+        _originalRotation = transform.rotation;
         _initializeShake = _shakeInitialization;
     }
     #endregion
