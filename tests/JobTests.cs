@@ -1,4 +1,4 @@
-// The jobs of shared/JOBS.md, played through the example start.
+// One test a job of the scripts, played through the example start.
 using System;
 using System.IO;
 using UnityEngine;
